@@ -1,0 +1,19 @@
+// Replacement for the two Standard Assets helpers the image effects build on; no shader runs here.
+using UnityEngine;
+
+public class ImageEffectBase : MonoBehaviour
+{
+	Material made;
+
+	public Material material => made ??= new Material();
+}
+
+public static class ImageEffects
+{
+	public static void RenderDistortion(Material material, RenderTexture source, RenderTexture destination, float angle, Vector2 center, Vector2 radius)
+	{
+		material.SetFloat("_Angle", angle);
+		material.SetVector("_CenterRadius", new Vector4(center.x, center.y, radius.x, radius.y));
+		Graphics.Blit(source, destination, material);
+	}
+}

@@ -163,7 +163,11 @@ namespace UnityEngine
 	{
 		public RenderTexture targetTexture;
 
-		public void Render() => gameObject.components.ToList().ForEach(c => c.Call("OnRenderImage", new RenderTexture(), targetTexture));
+		public void Render()
+		{
+			RenderTexture frame = new RenderTexture();
+			gameObject.components.ToList().ForEach(c => c.Call("OnRenderImage", frame, targetTexture));
+		}
 	}
 
 	public class AddComponentMenu : Attribute

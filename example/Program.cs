@@ -25,9 +25,7 @@ Console.WriteLine($"CarFinder: {Scenes.Car().name} at {car.transform.position}, 
 TimeScaler scaler = Scenes.Hud();
 for (int click = 1; click <= 3; click++)
 {
-	scaler.IncrementI();
-	scaler.gameObject.SendMessage("FixedUpdate");
-	scaler.gameObject.SendMessage("FixedUpdate");
+	Scenes.Click(scaler);
 	Console.WriteLine($"Click {click}: slider {scaler.slider.gameObject.activeSelf}, button {scaler.setButton.gameObject.activeSelf}");
 }
 scaler.slider.value = 0.25f;
@@ -94,6 +92,13 @@ public static class Scenes
 		scaler.setButton = Make("SetButton", null, false).AddComponent<Button>();
 		scaler.gameObject.SendMessage("Start");
 		return scaler;
+	}
+
+	public static void Click(TimeScaler scaler)
+	{
+		scaler.IncrementI();
+		scaler.gameObject.SendMessage("FixedUpdate");
+		scaler.gameObject.SendMessage("FixedUpdate");
 	}
 
 	public static Material[] Glass(int[] queues, int materials)

@@ -75,9 +75,7 @@ public class Tests : IDisposable
 		TimeScaler scaler = Scenes.Hud();
 		foreach (bool shown in new[] { true, false, true })
 		{
-			scaler.IncrementI();
-			scaler.gameObject.SendMessage("FixedUpdate");
-			scaler.gameObject.SendMessage("FixedUpdate");
+			Scenes.Click(scaler);
 			Assert.Equal(shown, scaler.slider.gameObject.activeSelf);
 			Assert.Equal(shown, scaler.setButton.gameObject.activeSelf);
 		}

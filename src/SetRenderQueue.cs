@@ -11,7 +11,7 @@ public class SetRenderQueue : MonoBehaviour
 	{
 		// With no renderer, no shared material, or no queues array, nothing changes, not even the
 		// single queue.
-		if (!(bool)GetComponent<UnityEngine.Renderer>() || !(bool)GetComponent<UnityEngine.Renderer>().sharedMaterial || queues == null)
+		if (!GetComponent<UnityEngine.Renderer>() || !GetComponent<UnityEngine.Renderer>().sharedMaterial || queues == null)
 		{
 			return;
 		}

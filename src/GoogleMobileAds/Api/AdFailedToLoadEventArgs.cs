@@ -1,5 +1,4 @@
 using System;
-using GoogleMobileAds.Api;
 
 namespace GoogleMobileAds.Api
 {
